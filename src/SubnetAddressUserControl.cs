@@ -166,6 +166,8 @@ namespace SubnetCalculator.Controls
             {
                 return;
             }
+
+            CopyDetails();
         }
 
         #endregion
@@ -475,10 +477,17 @@ namespace SubnetCalculator.Controls
         }
         #endregion
 
+        #region CopyDetails
+        private void CopyDetails()
+        {
+            Clipboard.SetText(CreateDetails());
+        }
+        #endregion
+
         #region CreateDetails
         /// <summary>
-        /// Builds the header text for the printed report from the current labels and the mask, so
-        /// it shows whatever the last Calculate or Reset left there.
+        /// Builds the details text for Copy Details and the header of the printed report from the
+        /// current labels and the mask, so it shows whatever the last Calculate or Reset left there.
         /// </summary>
         private string CreateDetails()
         {
