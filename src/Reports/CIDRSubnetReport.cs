@@ -9,7 +9,7 @@ namespace SubnetCalculator.Reports
     {
         private CIDRSubnetDataSet.CIDRSubnetDataTableDataTable _cidrSubnetDataTable;
 
-        public CIDRSubnetReport() : base("CIDR Subnet Report")
+        public CIDRSubnetReport() : base("CIDR Subnet Report", "Subnet", "Mask", "InverseMask", "SubnetSize", "HostRange", "Broadcast", "Binary", "Hex")
         {
         }
 

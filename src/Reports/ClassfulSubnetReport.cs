@@ -9,7 +9,7 @@ namespace SubnetCalculator.Reports
     {
         private ClassfulSubnetDataSet.ClassfulSubnetDataTableDataTable _classfulSubnetDataTable;
 
-        public ClassfulSubnetReport() : base("Classful Subnet Report")
+        public ClassfulSubnetReport() : base("Classful Subnet Report", "Subnet", "Mask", "InverseMask", "SubnetSize", "HostRange", "Broadcast", "Binary", "Hex")
         {
         }
 
