@@ -163,7 +163,10 @@ namespace DevExpress.XtraEditors
             int pickedIndex = _list.SelectedIndex;
             _text.Focus();
             _list.Visible = false;
-            SelectedIndex = pickedIndex;
+            if (pickedIndex >= 0)
+            {
+                SelectedIndex = pickedIndex;
+            }
         }
 
         private void List_Leave(object sender, EventArgs e)
