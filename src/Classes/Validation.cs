@@ -52,7 +52,7 @@ namespace SubnetCalculator.Classes
         /// </summary>
         public static bool ContiguousIpSubnetMask(string subnetMask)
         {
-            return !Conversions.IpAddressToBinary(subnetMask, false).Replace(".", "").Contains("01");
+            return !Conversions.IpAddressToBinary(subnetMask, true).Contains("01");
         }
         #endregion
 
