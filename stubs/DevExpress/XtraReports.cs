@@ -1,7 +1,6 @@
 // Stands in for DevExpress's report engine (DevExpress.XtraReports.UI), which cannot be had here.
 // ShowPreview opens a plain window that lists the report header's text and then one line for
 // each row of the data source, with the values of the bound detail cells.
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -51,7 +50,7 @@ namespace DevExpress.XtraReports.UI
             page.ScrollBars = ScrollBars.Both;
             page.Dock = DockStyle.Fill;
             page.Font = new Font(FontFamily.GenericMonospace, 9F);
-            page.Text = text.ToString().Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            page.Text = text.ToString();
 
             Form preview = new Form();
             preview.Text = "Print Preview";
