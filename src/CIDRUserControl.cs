@@ -952,7 +952,7 @@ namespace SubnetCalculator.Controls
 
             string broadcast=string.Empty;
             string hostRange=string.Empty;
-            long numberOfHosts=Convert.ToInt64(ddlHostsPerSubnet.Text);
+            long numberOfHosts=Conversions.GetSubnetHosts(inverseSubnetMask);
             long possibleSubnetsCount = Convert.ToInt64(ddlNumberOfSubnets.Text);
 
             // More than 10000 rows needs confirmation; anything but Yes returns null.
@@ -1010,7 +1010,7 @@ namespace SubnetCalculator.Controls
             theRow.Mask = subnetMask;
             theRow.SubnetSize = hostsPerSubnet;
             theRow.InverseMask = Conversions.InvertIpAddress(subnetMask);
-            theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, Convert.ToInt64(hostsPerSubnet) + 1).ToString();
+            theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1).ToString();
             if (string.IsNullOrEmpty(broadcast))
             {
                 broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1).ToString();
@@ -1040,7 +1040,7 @@ namespace SubnetCalculator.Controls
                 theRow.Mask = subnetMask;
                 theRow.SubnetSize = hostsPerSubnet;
                 theRow.InverseMask = Conversions.InvertIpAddress(subnetMask);
-                theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, Convert.ToInt64(hostsPerSubnet) + 1).ToString();
+                theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1).ToString();
                 theRow.HostRange = broadcast + " to " + hostRange;
                 theRow.Binary = Conversions.IpAddressToBinary(theRow.Subnet, false);
                 theRow.Hex = Conversions.IpAddressToHex(theRow.Subnet);

@@ -191,6 +191,28 @@ namespace SubnetCalculator.Tests
         }
 
         [Fact]
+        public void CidrCalculateListsSlash31AndSlash32SubnetsOfTheBlock()
+        {
+            Ui.Run(form =>
+            {
+                Control calculator = Ui.Choose(form, "btnCIDR", "cidrUserControl");
+                Ui.Type(calculator, "tbAddressBlock", "192.168.7.0");
+                Ui.Pick(calculator, "ddlCIDRBits", "28");
+                Ui.Pick(calculator, "ddlHostsPerSubnet", "2 (RFC3021)");
+                Ui.Click(form, "btnCalculate");
+                GridControl grid = Ui.Find<GridControl>(calculator, "gcResults");
+                Assert.Equal(Enumerable.Range(0, 8).Select(i => "192.168.7." + (i * 2)), Column(grid, 0));
+                Assert.Equal("192.168.7.1", grid.Rows[0].Cells[5].Value);
+
+                Ui.Pick(calculator, "ddlHostsPerSubnet", "1");
+                Ui.Click(form, "btnCalculate");
+                string[] subnets = Enumerable.Range(0, 16).Select(i => "192.168.7." + i).ToArray();
+                Assert.Equal(subnets, Column(grid, 0));
+                Assert.Equal(subnets, Column(grid, 5));
+            });
+        }
+
+        [Fact]
         public void CopySubnetsCopiesTheGridAndResetClearsEverything()
         {
             Ui.Run(form =>
