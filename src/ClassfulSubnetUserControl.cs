@@ -278,8 +278,8 @@ namespace SubnetCalculator.Controls
             string subnetMask = string.Empty;
             string binarySubnetMask = string.Empty;
             
-            // Starts from the class default mask; for class E or an unknown class, subnetMask
-            // stays empty.
+            // Starts from the class default mask; for class E or an unknown class, nothing
+            // changes.
             Common.AddressClass addressClass = Classes.Validation.GetAddressClass(tbIPAddress.Text);
 
             if (addressClass == Common.AddressClass.A)
@@ -297,6 +297,10 @@ namespace SubnetCalculator.Controls
             else if (addressClass == Common.AddressClass.D)
             {
                 subnetMask = "255.255.255.255";
+            }
+            else
+            {
+                return;
             }
 
             string binarySubnet  = Conversions.IpAddressToBinary(subnetMask,false).Replace(".","");
@@ -427,12 +431,12 @@ namespace SubnetCalculator.Controls
 
                                 if (string.IsNullOrEmpty(hostRange))
                                 {
-                                    hostRange = Conversions.AddNumberToIpAddress(subnet, subnetMask == "255.255.255.255" ? 0 : 1).ToString();
+                                    hostRange = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? 0 : 1).ToString();
                                 }
 
                                 if ((dt.Rows.Count - 1 != inverseSubnetMask) || subnetMask == "255.255.255.255")
                                 {
-                                    broadcast = Conversions.AddNumberToIpAddress(subnet, subnetMask == "255.255.255.255" ? 0 : inverseSubnetMask).ToString();
+                                    broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask).ToString();
                                 }
 
                                 dr.HostRange = hostRange + " to " + broadcast;
@@ -449,11 +453,12 @@ namespace SubnetCalculator.Controls
             }
 
             // Adds the remaining subnets so the table holds the selected count in all; a count of
-            // 1 leaves only the first row. Outside /32, each subnet starts inverseSubnetMask + 2
-            // after the previous one, so a host count of 62 steps by 64: .0, .64, .128, .192.
+            // 1 leaves only the first row. Each subnet starts inverseSubnetMask + 2 after the
+            // previous one, so a host count of 62 steps by 64: .0, .64, .128, .192, and a /32
+            // (host count -1) steps by 1.
             for (int i = 0; i < Convert.ToInt32(ddlNumberOfSubnets.Text) - 1; i++)
             {
-                subnet = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + (subnetMask == "255.255.255.255" ? 0 : 2));
+                subnet = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 2);
 
                 ClassfulSubnetDataSet.ClassfulSubnetDataTableRow dr = (ClassfulSubnetDataSet.ClassfulSubnetDataTableRow)dt.NewRow();
                 dr.Subnet = subnet;
@@ -464,12 +469,12 @@ namespace SubnetCalculator.Controls
 
                 if (dt.Rows.Count > 0)
                 {
-                    hostRange = Conversions.AddNumberToIpAddress(subnet,subnetMask=="255.255.255.255"? 0 : 1).ToString();
+                    hostRange = Conversions.AddNumberToIpAddress(subnet,inverseSubnetMask < 1 ? 0 : 1).ToString();
                 }
 
                 if (dt.Rows.Count > 0)
                 {
-                    broadcast = Conversions.AddNumberToIpAddress(subnet,subnetMask == "255.255.255.255"? 0 : inverseSubnetMask).ToString();
+                    broadcast = Conversions.AddNumberToIpAddress(subnet,inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask).ToString();
                 }
 
                 dr.HostRange = hostRange + " to " + broadcast;
@@ -614,6 +619,10 @@ namespace SubnetCalculator.Controls
 
             string ipAddress = tbIPAddress.Text;
 
+            // An address edited to an incomplete value leaves the labels empty.
+            if (!Validation.ValidSubnetAddress(ipAddress.Trim()))
+                return;
+
             string[] octets = ipAddress.Split('.');
 
             int octetA = Convert.ToInt32(octets[0]);
@@ -713,8 +722,8 @@ namespace SubnetCalculator.Controls
                                 lblNetworkAddressValue.Text = subnet;
                                 lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1).ToString();
 
-                                hostRange = Conversions.AddNumberToIpAddress(subnet, subnetMask == "255.255.255.255" ? 0 : 1).ToString();
-                                broadcast = Conversions.AddNumberToIpAddress(subnet, subnetMask == "255.255.255.255" ? 0 : inverseSubnetMask).ToString();
+                                hostRange = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? 0 : 1).ToString();
+                                broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask).ToString();
                                 
 
 

@@ -118,6 +118,10 @@ namespace SubnetCalculator.Tests
                 Assert.Equal(new[] { "192.168.1.0", "192.168.1.64", "192.168.1.128", "192.168.1.192" }, Column(grid, 0));
                 Assert.Equal("192.168.1.1 to 192.168.1.62", grid.Rows[0].Cells[4].Value);
                 Assert.Equal("192.168.1.63", grid.Rows[0].Cells[5].Value);
+
+                Ui.Pick(calculator, "ddlMaskBits", "32");
+                Ui.Click(form, "btnCalculate");
+                Assert.Equal(new[] { "192.168.1.0", "192.168.1.1", "192.168.1.2" }, Column(grid, 0).Take(3));
             });
         }
 
@@ -142,6 +146,14 @@ namespace SubnetCalculator.Tests
                 Ui.Find<Control>(calculator, "tbIPAddress").Text = "";
                 Assert.StartsWith(": Please specify a value between 0.0.0.0 and 239.255.255.255", Ui.CloseMessageBox(form, () => Ui.Type(calculator, "tbIPAddress", "240.0.0.1")));
                 Assert.Equal("255.255.224.0", Ui.TextOf(calculator, "ddlSubnetMask"));
+
+                Ui.Find<Control>(calculator, "tbIPAddress").Text = "172.16.0.";
+                Ui.Pick(calculator, "ddlSubnetMask", "255.255.255.0");
+                Assert.Equal("24", Ui.TextOf(calculator, "ddlMaskBits"));
+                Assert.Equal("", Ui.TextOf(calculator, "lblNetworkAddressValue"));
+                subnets.Focus();
+                Ui.Pick(calculator, "ddlNumberOfSubnets", "4");
+                Assert.Equal("255.255.255.0", Ui.TextOf(calculator, "ddlSubnetMask"));
             });
         }
 
