@@ -1164,7 +1164,7 @@ namespace SubnetCalculator.Controls
             lblNetworkAddressValue.Text = "";
             lblValidHostRangeValue.Text = "";
 
-            if (tbAddressBlock.Text.Trim() == "")
+            if (!Validation.ValidSubnetAddress(tbAddressBlock.Text.Trim()))
             {
                 return;
             }
@@ -1232,9 +1232,9 @@ namespace SubnetCalculator.Controls
             }
 
             string networkAddress = string.Empty;
-            // The host count below comes from the block mask, while the network address uses
+            // The host count below comes from the subnet mask, as the network address uses
             // ddlMaskBits.
-            string subnetMask = ddlCIDRMask.Text.Trim();
+            string subnetMask = ddlSubnetMask.Text.Trim();
             string inverseSubnetMask = Conversions.InvertIpAddress(subnetMask);
             string hostsPerSubnet = ddlHostsPerSubnet.Text.Trim();
 

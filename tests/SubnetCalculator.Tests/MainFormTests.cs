@@ -199,6 +199,13 @@ namespace SubnetCalculator.Tests
                 Assert.Equal("255.255.255.192", Ui.TextOf(calculator, "ddlSubnetMask"));
                 Assert.Equal("1024", Ui.TextOf(calculator, "ddlNumberOfSubnets"));
                 Assert.Equal("10.1.2.0", Ui.TextOf(calculator, "lblNetworkAddressValue"));
+                Assert.Equal("10.1.2.63", Ui.TextOf(calculator, "lblBroadcastAddressValue"));
+                Assert.Equal("10.1.2.1 - 10.1.2.62", Ui.TextOf(calculator, "lblValidHostRangeValue"));
+
+                Ui.Find<Control>(calculator, "tbAddressBlock").Text = "10.1.";
+                Ui.Pick(calculator, "ddlSubnetMask", "255.255.255.0");
+                Assert.Equal("24", Ui.TextOf(calculator, "ddlMaskBits"));
+                Assert.Equal("", Ui.TextOf(calculator, "lblNetworkAddressValue"));
             });
         }
 
