@@ -1001,19 +1001,19 @@ namespace SubnetCalculator.Controls
                                     Conversions.ToInteger(netAddressBinary.Substring(16, 8), 2).ToString() + "." + 
                                         Conversions.ToInteger(netAddressBinary.Substring(24, 8), 2).ToString();
 
-            broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1).ToString();
-            hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts).ToString();
+            broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1);
+            hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
 
 
             CIDRSubnetDataSet.CIDRSubnetDataTableRow theRow = (CIDRSubnetDataSet.CIDRSubnetDataTableRow)dtResults.NewRow();
             theRow.Subnet = networkAddress;
             theRow.Mask = subnetMask;
             theRow.SubnetSize = hostsPerSubnet;
-            theRow.InverseMask = Conversions.InvertIpAddress(subnetMask);
-            theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1).ToString();
+            theRow.InverseMask = inverseSubnetMask;
+            theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1);
             if (string.IsNullOrEmpty(broadcast))
             {
-                broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1).ToString();
+                broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1);
             }
             if (dtResults.Rows.Count - 1 == numberOfHosts)
             {
@@ -1021,7 +1021,7 @@ namespace SubnetCalculator.Controls
             }
             else
             {
-                hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts).ToString();
+                hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
             }
             theRow.HostRange = broadcast + " to " + hostRange;
             theRow.Binary = Conversions.IpAddressToBinary(theRow.Subnet,false);
@@ -1032,15 +1032,15 @@ namespace SubnetCalculator.Controls
             for (int ii = 0; ii < Convert.ToInt32(ddlNumberOfSubnets.Text)-1; ii++)
             {
                 networkAddress=Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 2);
-                broadcast=Conversions.AddNumberToIpAddress(networkAddress, 1).ToString();
-                hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts).ToString();
+                broadcast=Conversions.AddNumberToIpAddress(networkAddress, 1);
+                hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
 
                 theRow = (CIDRSubnetDataSet.CIDRSubnetDataTableRow)dtResults.NewRow();
                 theRow.Subnet = networkAddress;
                 theRow.Mask = subnetMask;
                 theRow.SubnetSize = hostsPerSubnet;
-                theRow.InverseMask = Conversions.InvertIpAddress(subnetMask);
-                theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1).ToString();
+                theRow.InverseMask = inverseSubnetMask;
+                theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1);
                 theRow.HostRange = broadcast + " to " + hostRange;
                 theRow.Binary = Conversions.IpAddressToBinary(theRow.Subnet, false);
                 theRow.Hex = Conversions.IpAddressToHex(theRow.Subnet);
@@ -1051,7 +1051,7 @@ namespace SubnetCalculator.Controls
                 if(ii==0)
                 {
                     lblNetworkAddressValue.Text = networkAddress;
-                    lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1).ToString(); 
+                    lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1); 
                 }
             }
 
@@ -1289,10 +1289,10 @@ namespace SubnetCalculator.Controls
                                                 Conversions.ToInteger(netAddressBinary.Substring(24, 8), 2).ToString();
 
                     lblNetworkAddressValue.Text = networkAddress;
-                    lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1).ToString();
+                    lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1);
 
-                    broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1).ToString();
-                    hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts).ToString();
+                    broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1);
+                    hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
                     break;
                 }
                 netAddress += Convert.ToInt64(hostsPerSubnet);

@@ -426,17 +426,17 @@ namespace SubnetCalculator.Controls
                                 dr.Subnet = subnet;
                                 dr.Mask = subnetMask;
                                 dr.SubnetSize = hostsPerSubnet;
-                                dr.InverseMask = Conversions.InvertIpAddress(subnetMask);
-                                dr.Broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1).ToString();
+                                dr.InverseMask = invertedSubnetMask;
+                                dr.Broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1);
 
                                 if (string.IsNullOrEmpty(hostRange))
                                 {
-                                    hostRange = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? 0 : 1).ToString();
+                                    hostRange = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? 0 : 1);
                                 }
 
                                 if ((dt.Rows.Count - 1 != inverseSubnetMask) || subnetMask == "255.255.255.255")
                                 {
-                                    broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask).ToString();
+                                    broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask);
                                 }
 
                                 dr.HostRange = hostRange + " to " + broadcast;
@@ -464,17 +464,17 @@ namespace SubnetCalculator.Controls
                 dr.Subnet = subnet;
                 dr.Mask = subnetMask;
                 dr.SubnetSize = hostsPerSubnet;
-                dr.InverseMask = Conversions.InvertIpAddress(subnetMask);
-                dr.Broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1).ToString();
+                dr.InverseMask = invertedSubnetMask;
+                dr.Broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1);
 
                 if (dt.Rows.Count > 0)
                 {
-                    hostRange = Conversions.AddNumberToIpAddress(subnet,inverseSubnetMask < 1 ? 0 : 1).ToString();
+                    hostRange = Conversions.AddNumberToIpAddress(subnet,inverseSubnetMask < 1 ? 0 : 1);
                 }
 
                 if (dt.Rows.Count > 0)
                 {
-                    broadcast = Conversions.AddNumberToIpAddress(subnet,inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask).ToString();
+                    broadcast = Conversions.AddNumberToIpAddress(subnet,inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask);
                 }
 
                 dr.HostRange = hostRange + " to " + broadcast;
@@ -720,10 +720,10 @@ namespace SubnetCalculator.Controls
                                 subnet = Conversions.AddNumberToIpAddress(a + "." + b + "." + c + "." + d, subnetMask == "255.255.255.255" ? 0 : d);
 
                                 lblNetworkAddressValue.Text = subnet;
-                                lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1).ToString();
+                                lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1);
 
-                                hostRange = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? 0 : 1).ToString();
-                                broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask).ToString();
+                                hostRange = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? 0 : 1);
+                                broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask);
                                 
 
 
@@ -818,7 +818,7 @@ namespace SubnetCalculator.Controls
             ddlMaskBits.Properties.Items.Clear();
 
             // Runs from the bit count of the mask selected just before up to 32.
-            for (int i = Convert.ToInt32(Conversions.GetMaskBits(ddlSubnetMask.Text)); i <= 32; i++)
+            for (int i = Conversions.GetMaskBits(ddlSubnetMask.Text); i <= 32; i++)
             {
                 ddlMaskBits.Properties.Items.Add(i.ToString());
             }
@@ -829,7 +829,7 @@ namespace SubnetCalculator.Controls
             ddlHostBits.Properties.Items.Clear();
 
             // Runs from 0 up to the bits left after the mask, e.g. 0 to 8 for 255.255.255.0.
-            for (int i = 0; i <= 32 - Convert.ToInt32(Conversions.GetMaskBits(ddlSubnetMask.Text)); i++)
+            for (int i = 0; i <= 32 - Conversions.GetMaskBits(ddlSubnetMask.Text); i++)
             {
                 ddlHostBits.Properties.Items.Add(i.ToString());
             }
@@ -843,7 +843,7 @@ namespace SubnetCalculator.Controls
 
             // Powers of two from 1 to 2^(32 - mask bits), e.g. 1 to 256 for class C and up to
             // 16777216 for class A.
-            for (; i <= Math.Pow(2, 32 - Convert.ToInt64(Conversions.GetMaskBits(ddlSubnetMask.Text))) ; i *= 2)
+            for (; i <= Math.Pow(2, 32 - Conversions.GetMaskBits(ddlSubnetMask.Text)) ; i *= 2)
             {
                 ddlNumberOfSubnets.Properties.Items.Add(i.ToString());
             }

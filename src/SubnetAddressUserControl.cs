@@ -334,7 +334,7 @@ namespace SubnetCalculator.Controls
 
                                 lblNetworkAddressValue.Text = newRow.IpAddress;
                             }
-                            else if (subnetAddresses.Rows.Count - 1 == Conversions.GetSubnetHosts(subnetMaskInverted))
+                            else if (subnetAddresses.Rows.Count - 1 == subnetHosts)
                             {
                                 newRow.Notes = "Broadcast Address";
                                 lblBroadcastAddressValue.Text = newRow.IpAddress;
@@ -359,7 +359,7 @@ namespace SubnetCalculator.Controls
             // If only one row was generated, both ends stay empty and the label reads " - ".
             lblValidHostRangeValue.Text = startIp + " - " + endIp;
 
-            return (subnetAddresses);
+            return subnetAddresses;
         }
         #endregion
 
