@@ -825,17 +825,16 @@ namespace SubnetCalculator.Controls
             // this gives 11111111.11111111.11111111.11000000, which becomes 255.255.255.192.
             for (int ii = 0; ii < 32; ii++)
             {
-                int bitIndex = ii;
-                switch (bitIndex)
+                switch (ii)
                 {
                     case 7:
                     case 15:
                     case 23:
-                        formatedSubnetBits += subnetBits.Substring(bitIndex, 1) + ".";
+                        formatedSubnetBits += subnetBits.Substring(ii, 1) + ".";
                         break;
 
                     default:
-                        formatedSubnetBits += subnetBits.Substring(bitIndex, 1);
+                        formatedSubnetBits += subnetBits.Substring(ii, 1);
                         break;
                 }
             }
@@ -927,28 +926,6 @@ namespace SubnetCalculator.Controls
             string subnetMask = ddlSubnetMask.Text.Trim();
             string inverseSubnetMask = Conversions.InvertIpAddress(subnetMask);
             string hostsPerSubnet = ddlHostsPerSubnet.Text.Trim();
-            string interestingAddress = tbAddressBlock.Text;
-
-            // Index 0, the leftmost dotted part, goes into the ...FourthOctet variable, because
-            // the names count from the right. The mask arrays below follow the same pattern.
-            string[] ipAddressArray = interestingAddress.Split('.');
-            int theIPFourthOctet = Convert.ToInt32(ipAddressArray[0]);
-            int theIPThirdOctet = Convert.ToInt32(ipAddressArray[1]);
-            int theIPSecondOctet = Convert.ToInt32(ipAddressArray[2]);
-            int theIPFirstOctet = Convert.ToInt32(ipAddressArray[3]);
-
-            string[] ipSubnetMaskArray = subnetMask.Split('.');
-            int subnetMaskFourthOctet = Convert.ToInt32(ipSubnetMaskArray[0]);
-            int subnetMaskThirdOctet = Convert.ToInt32(ipSubnetMaskArray[1]);
-            int subnetMaskSecondOctet = Convert.ToInt32(ipSubnetMaskArray[2]);
-            int subnetMaskFirstOctet = Convert.ToInt32(ipSubnetMaskArray[3]);
-
-            string[] ipInverseSubnetMaskArray = inverseSubnetMask.Split('.');
-            int inverseSubnetMaskFourthOctet = Convert.ToInt32(ipInverseSubnetMaskArray[0]);
-            int inverseSubnetMaskThirdOctet = Convert.ToInt32(ipInverseSubnetMaskArray[1]);
-            int inverseSubnetMaskSecondOctet = Convert.ToInt32(ipInverseSubnetMaskArray[2]);
-            int inverseSubnetMaskFirstOctet = Convert.ToInt32(ipInverseSubnetMaskArray[3]);
-
 
             string broadcast=string.Empty;
             string hostRange=string.Empty;
@@ -1108,7 +1085,6 @@ namespace SubnetCalculator.Controls
         {
             int CIDRbits = Convert.ToInt32(ddlCIDRBits.Text);
             string subnetBits = string.Empty;
-            subnetBits = "";
             int bitCount = 0;
             for (int ii = 0; ii < CIDRbits; ii++)
             {
@@ -1127,17 +1103,16 @@ namespace SubnetCalculator.Controls
             string formatedSubnetBits=string.Empty;
             for (int ii = 0; ii < 32; ii++)
             {
-                int bitIndex = ii;
-                switch (bitIndex)
+                switch (ii)
                 {
                     case 7:
                     case 15:
                     case 23:
-                        formatedSubnetBits += subnetBits.Substring(bitIndex, 1) + ".";
+                        formatedSubnetBits += subnetBits.Substring(ii, 1) + ".";
                         break;
 
                     default:
-                        formatedSubnetBits += subnetBits.Substring(bitIndex, 1);
+                        formatedSubnetBits += subnetBits.Substring(ii, 1);
                         break;
                 }
             }
@@ -1174,8 +1149,6 @@ namespace SubnetCalculator.Controls
 
             int theIPFirstOctet = Convert.ToInt32(tokens[0]);
             int theIPSecondOctet = Convert.ToInt32(tokens[1]);
-            int theIPThirdOctet = Convert.ToInt32(tokens[2]);
-            int theIPFourthOctet = Convert.ToInt32(tokens[3]);
 
             string ipOrigin = string.Empty;
             bool privateOrigin = false;
@@ -1238,23 +1211,9 @@ namespace SubnetCalculator.Controls
             string inverseSubnetMask = Conversions.InvertIpAddress(subnetMask);
             string hostsPerSubnet = ddlHostsPerSubnet.Text.Trim();
 
-            string[] ipAddressArray = subnetMask.Split('.');
-            int theIPFourthOctet2 = Convert.ToInt32(ipAddressArray[0]);
-            int theIPThirdOctet2 = Convert.ToInt32(ipAddressArray[1]);
-            int theIPSecondOctet2 = Convert.ToInt32(ipAddressArray[2]);
-            int theIPFirstOctet2 = Convert.ToInt32(ipAddressArray[3]);
-
-            string[] ipInverseSubnetMaskArray = inverseSubnetMask.Split('.');
-            int inverseSubnetMaskFourthOctet = Convert.ToInt32(ipInverseSubnetMaskArray[0]);
-            int inverseSubnetMaskThirdOctet = Convert.ToInt32(ipInverseSubnetMaskArray[1]);
-            int inverseSubnetMaskSecondOctet = Convert.ToInt32(ipInverseSubnetMaskArray[2]);
-            int inverseSubnetMaskFirstOctet = Convert.ToInt32(ipInverseSubnetMaskArray[3]);
-
-
             string broadcast = string.Empty;
             string hostRange = string.Empty;
             long numberOfHosts = Conversions.GetSubnetHosts(inverseSubnetMask);
-            long possibleSubnetsCount = Convert.ToInt64(ddlNumberOfSubnets.Text);
 
             string interestingAddressBinary = Conversions.IpAddressToBinary(tbAddressBlock.Text, false);
 

@@ -203,7 +203,7 @@ namespace SubnetCalculator.Controls
 
             // Runs after the combos above are set, since it reads ddlMaskBits and ddlHostBits.
             DisplaySubnetBitMask();
-            // Reads ddlSubnetMask and ddlNumberOfSubnets, so it also comes last.
+            // Fills the labels from the address and ddlSubnetMask.
             DisplayClassInfo();
         }
 
@@ -535,8 +535,6 @@ namespace SubnetCalculator.Controls
             string networkBits = string.Empty;
             int maskBits;
             
-            networkBits = "";
-
             switch (Validation.GetAddressClass(tbIPAddress.Text.Trim()))
             {
                 case Common.AddressClass.A:
@@ -680,7 +678,6 @@ namespace SubnetCalculator.Controls
             string subnet = string.Empty;
             string subnetMask = ddlSubnetMask.Text.Trim();
             string invertedSubnetMask = Conversions.InvertIpAddress(subnetMask);
-            string hostsPerSubnet = ddlHostsPerSubnet.Text.Trim();
             
             string[] masks = subnetMask.Split('.');
             int maskOctetA = Convert.ToInt32(masks[0]);
@@ -697,8 +694,6 @@ namespace SubnetCalculator.Controls
             string hostRange = string.Empty;
             string broadcast = string.Empty;
             long inverseSubnetMask = Conversions.GetSubnetHosts(invertedSubnetMask);
-
-            long numberOfSubnets = Convert.ToInt64(ddlNumberOfSubnets.Text);
 
             // Same walk as GenerateAddresses, and it stops after the first subnet. The labels
             // therefore describe the address with every octet the mask does not fully cover set to

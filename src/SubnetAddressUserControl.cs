@@ -392,8 +392,6 @@ namespace SubnetCalculator.Controls
             string[] ipSplit = tbIPAddress.Text.Split('.');
             int ipAddressFirstOctet = Convert.ToInt32(ipSplit[0]);
             int ipAddressSecondOctet = Convert.ToInt32(ipSplit[1]);
-            int ipAddressThirdOctet = Convert.ToInt32(ipSplit[2]);
-            int ipAddressFourthOctet = Convert.ToInt32(ipSplit[3]);
 
             lblNetworkAddressClass.Text = "";
 
