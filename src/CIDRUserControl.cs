@@ -805,11 +805,11 @@ namespace SubnetCalculator.Controls
                 return;
             }
 
-            int ddlMaskBitsindex = Convert.ToInt32(ddlMaskBits.Text);
+            int maskBits = Convert.ToInt32(ddlMaskBits.Text);
 
             string subnetBits = string.Empty;
             string subnetMask = string.Empty;
-            for (int ii = 0; ii < ddlMaskBitsindex; ii++)
+            for (int ii = 0; ii < maskBits; ii++)
             {
                 subnetBits += "1";
             }
@@ -927,8 +927,8 @@ namespace SubnetCalculator.Controls
             string inverseSubnetMask = Conversions.InvertIpAddress(subnetMask);
             string hostsPerSubnet = ddlHostsPerSubnet.Text.Trim();
 
-            string broadcast=string.Empty;
-            string hostRange=string.Empty;
+            string firstHost=string.Empty;
+            string lastHost=string.Empty;
             long numberOfHosts=Conversions.GetSubnetHosts(inverseSubnetMask);
             long possibleSubnetsCount = Convert.ToInt64(ddlNumberOfSubnets.Text);
 
@@ -978,8 +978,8 @@ namespace SubnetCalculator.Controls
                                     Conversions.ToInteger(netAddressBinary.Substring(16, 8), 2).ToString() + "." + 
                                         Conversions.ToInteger(netAddressBinary.Substring(24, 8), 2).ToString();
 
-            broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1);
-            hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
+            firstHost = Conversions.AddNumberToIpAddress(networkAddress, 1);
+            lastHost = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
 
 
             CIDRSubnetDataSet.CIDRSubnetDataTableRow theRow = (CIDRSubnetDataSet.CIDRSubnetDataTableRow)dtResults.NewRow();
@@ -988,9 +988,9 @@ namespace SubnetCalculator.Controls
             theRow.SubnetSize = hostsPerSubnet;
             theRow.InverseMask = inverseSubnetMask;
             theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1);
-            if (string.IsNullOrEmpty(broadcast))
+            if (string.IsNullOrEmpty(firstHost))
             {
-                broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1);
+                firstHost = Conversions.AddNumberToIpAddress(networkAddress, 1);
             }
             if (dtResults.Rows.Count - 1 == numberOfHosts)
             {
@@ -998,9 +998,9 @@ namespace SubnetCalculator.Controls
             }
             else
             {
-                hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
+                lastHost = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
             }
-            theRow.HostRange = broadcast + " to " + hostRange;
+            theRow.HostRange = firstHost + " to " + lastHost;
             theRow.Binary = Conversions.IpAddressToBinary(theRow.Subnet,false);
             theRow.Hex = Conversions.IpAddressToHex(theRow.Subnet);
             dtResults.Rows.Add(theRow);
@@ -1009,8 +1009,8 @@ namespace SubnetCalculator.Controls
             for (int ii = 0; ii < Convert.ToInt32(ddlNumberOfSubnets.Text)-1; ii++)
             {
                 networkAddress=Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 2);
-                broadcast=Conversions.AddNumberToIpAddress(networkAddress, 1);
-                hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
+                firstHost=Conversions.AddNumberToIpAddress(networkAddress, 1);
+                lastHost = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
 
                 theRow = (CIDRSubnetDataSet.CIDRSubnetDataTableRow)dtResults.NewRow();
                 theRow.Subnet = networkAddress;
@@ -1018,7 +1018,7 @@ namespace SubnetCalculator.Controls
                 theRow.SubnetSize = hostsPerSubnet;
                 theRow.InverseMask = inverseSubnetMask;
                 theRow.Broadcast = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1);
-                theRow.HostRange = broadcast + " to " + hostRange;
+                theRow.HostRange = firstHost + " to " + lastHost;
                 theRow.Binary = Conversions.IpAddressToBinary(theRow.Subnet, false);
                 theRow.Hex = Conversions.IpAddressToHex(theRow.Subnet);
                 dtResults.Rows.Add(theRow);
@@ -1150,58 +1150,58 @@ namespace SubnetCalculator.Controls
             int theIPFirstOctet = Convert.ToInt32(tokens[0]);
             int theIPSecondOctet = Convert.ToInt32(tokens[1]);
 
-            string ipOrigin = string.Empty;
-            bool privateOrigin = false;
-            bool loopbackOrigin = false;
-            bool apipaOrigin = false;
-            bool supernetOrigin = false;
+            string networkClass = string.Empty;
+            bool isPrivate = false;
+            bool isLoopBack = false;
+            bool isAPIPA = false;
+            bool isSupernet = false;
             if (0 <= theIPFirstOctet && theIPFirstOctet <= 127)
             {
-                ipOrigin = "A";
+                networkClass = "A";
                 if (theIPFirstOctet == 10)
                 {
-                    privateOrigin = true;
+                    isPrivate = true;
                 }
                 else if(theIPFirstOctet == 127)
                 {
-                    loopbackOrigin= true;
+                    isLoopBack= true;
                 }
                 if (Conversions.GetMaskBits(ddlSubnetMask.Text) < 8)
                 {
-                    supernetOrigin = true;
+                    isSupernet = true;
                 }
             }
             else if (128 <= theIPFirstOctet && theIPFirstOctet <= 191)
             {
-                ipOrigin = "B";
+                networkClass = "B";
                 if (theIPFirstOctet == 172 && (theIPSecondOctet >= 16 && theIPSecondOctet <= 31))
                 {
-                    privateOrigin = true;
+                    isPrivate = true;
                 }
                 else if(theIPFirstOctet == 169 && theIPSecondOctet==254)
                 {
-                    apipaOrigin = true;
+                    isAPIPA = true;
                 }
                 if (Conversions.GetMaskBits(ddlSubnetMask.Text) < 16)
                 {
-                    supernetOrigin = true;
+                    isSupernet = true;
                 }
             }
             else if (192 <= theIPFirstOctet && theIPFirstOctet <= 223)
             {
-                ipOrigin = "C";
+                networkClass = "C";
                 if (theIPFirstOctet == 192 && theIPSecondOctet == 168)
                 {
-                    privateOrigin = true;
+                    isPrivate = true;
                 }
                 if (Conversions.GetMaskBits(ddlSubnetMask.Text) < 24)
                 {
-                    supernetOrigin = true;
+                    isSupernet = true;
                 }
             }
-            if (!String.IsNullOrEmpty(ipOrigin))
+            if (!String.IsNullOrEmpty(networkClass))
             {
-                lblNetworkAddressClass.Text = "Class " + ipOrigin + (privateOrigin ? " (Private)" : "") + (loopbackOrigin ? " (Loopback)" : "") + (apipaOrigin ? " (APIPA)" : "") + (supernetOrigin ? " (Supernet)" : "");
+                lblNetworkAddressClass.Text = "Class " + networkClass + (isPrivate ? " (Private)" : "") + (isLoopBack ? " (Loopback)" : "") + (isAPIPA ? " (APIPA)" : "") + (isSupernet ? " (Supernet)" : "");
             }
 
             string networkAddress = string.Empty;
@@ -1211,8 +1211,8 @@ namespace SubnetCalculator.Controls
             string inverseSubnetMask = Conversions.InvertIpAddress(subnetMask);
             string hostsPerSubnet = ddlHostsPerSubnet.Text.Trim();
 
-            string broadcast = string.Empty;
-            string hostRange = string.Empty;
+            string firstHost = string.Empty;
+            string lastHost = string.Empty;
             long numberOfHosts = Conversions.GetSubnetHosts(inverseSubnetMask);
 
             string interestingAddressBinary = Conversions.IpAddressToBinary(tbAddressBlock.Text, false);
@@ -1250,8 +1250,8 @@ namespace SubnetCalculator.Controls
                     lblNetworkAddressValue.Text = networkAddress;
                     lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts + 1);
 
-                    broadcast = Conversions.AddNumberToIpAddress(networkAddress, 1);
-                    hostRange = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
+                    firstHost = Conversions.AddNumberToIpAddress(networkAddress, 1);
+                    lastHost = Conversions.AddNumberToIpAddress(networkAddress, numberOfHosts);
                     break;
                 }
                 netAddress += Convert.ToInt64(hostsPerSubnet);
@@ -1259,7 +1259,7 @@ namespace SubnetCalculator.Controls
 
             // Shows the first host and the last host, joined with " - " rather than the grid's "
             // to ".
-            lblValidHostRangeValue.Text = broadcast + " - " + hostRange;
+            lblValidHostRangeValue.Text = firstHost + " - " + lastHost;
 
         }
 
@@ -1569,21 +1569,21 @@ namespace SubnetCalculator.Controls
 
         private void CopySubnets()
         {
-            string tmpData = "";
+            string subnets = "";
 
             foreach (DevExpress.XtraGrid.Columns.GridColumn col in gvResults.Columns)
-                tmpData = tmpData + col.Caption + "\t";
+                subnets = subnets + col.Caption + "\t";
 
             // GetDataRow(i)[y] reads by column position in the data table, so the table's column
             // order must match the grid's column order for values to sit under the right caption.
             for (int i = 0; i <= gvResults.RowCount - 1; i++)
             {
-                tmpData = tmpData + Environment.NewLine;
+                subnets = subnets + Environment.NewLine;
 
                 for (int y = 0; y <= gvResults.Columns.Count - 1; y++)
-                    tmpData = tmpData + gvResults.GetDataRow(i)[y].ToString() + "\t";
+                    subnets = subnets + gvResults.GetDataRow(i)[y].ToString() + "\t";
             }
-            Clipboard.SetText(tmpData);
+            Clipboard.SetText(subnets);
         }
 
         /// <summary>

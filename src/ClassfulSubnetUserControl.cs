@@ -215,20 +215,20 @@ namespace SubnetCalculator.Controls
             // Builds the mask as a bit string and converts it octet by octet. For example, 20 bits
             // gives 11111111.11111111.11110000.00000000, which is 255.255.240.0.
             int maskBits = Convert.ToInt32(ddlMaskBits.Text);
+            string subnetBits = string.Empty;
             string subnetMask = string.Empty;
-            string ipv4 = string.Empty;
 
             for (int n = 0; n < maskBits; n++)
             {
-                subnetMask += "1";
+                subnetBits += "1";
             }
 
 
             // Padding starts at Length - 1, giving 33 characters. The loop below reads only the
             // first 32, so the extra zero is dropped.
-            for (int n = subnetMask.Length - 1; n < 32; n++)
+            for (int n = subnetBits.Length - 1; n < 32; n++)
             {
-                subnetMask += "0";
+                subnetBits += "0";
             }
 
             string dottedNotationMask = string.Empty;
@@ -238,11 +238,11 @@ namespace SubnetCalculator.Controls
                 // A dot after bits 7, 15 and 23 splits the string into four 8-bit octets.
                 if (n == 7 || n == 15 || n == 23)
                 {
-                    dottedNotationMask += subnetMask.Substring(n, 1) + ".";
+                    dottedNotationMask += subnetBits.Substring(n, 1) + ".";
                 }
                 else
                 {
-                    dottedNotationMask += subnetMask.Substring(n, 1);
+                    dottedNotationMask += subnetBits.Substring(n, 1);
                 }
             }
 
@@ -250,11 +250,11 @@ namespace SubnetCalculator.Controls
 
             foreach (string octet in octets)
             {
-                ipv4 += Convert.ToString(Conversions.ToInteger(octet, 2)) + ".";
+                subnetMask += Convert.ToString(Conversions.ToInteger(octet, 2)) + ".";
             }
 
             // Drops the trailing dot left by the loop above.
-            ddlSubnetMask.Text = ipv4.Substring(0, ipv4.Length - 1);
+            ddlSubnetMask.Text = subnetMask.Substring(0, subnetMask.Length - 1);
             
         }
 
@@ -386,12 +386,11 @@ namespace SubnetCalculator.Controls
             int invertMaskOctetC = Convert.ToInt32(invertMasks[2]);
             int invertMaskOctetD = Convert.ToInt32(invertMasks[3]);
 
-            string hostRange = string.Empty;
-            string broadcast = string.Empty;
-            // Despite the name, this holds the same GetSubnetHosts value that
-            // ddlSubnetMask_SelectedIndexChanged shows as hosts per subnet. Every offset below is
-            // built from it.
-            long inverseSubnetMask = Conversions.GetSubnetHosts(invertedSubnetMask);
+            string firstHost = string.Empty;
+            string lastHost = string.Empty;
+            // The same host count that ddlSubnetMask_SelectedIndexChanged shows as hosts per
+            // subnet. Every offset below is built from it.
+            long numberOfHosts = Conversions.GetSubnetHosts(invertedSubnetMask);
 
             long numberOfSubnets = Convert.ToInt64(ddlNumberOfSubnets.Text);
 
@@ -427,19 +426,19 @@ namespace SubnetCalculator.Controls
                                 dr.Mask = subnetMask;
                                 dr.SubnetSize = hostsPerSubnet;
                                 dr.InverseMask = invertedSubnetMask;
-                                dr.Broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1);
+                                dr.Broadcast = Conversions.AddNumberToIpAddress(subnet, numberOfHosts + 1);
 
-                                if (string.IsNullOrEmpty(hostRange))
+                                if (string.IsNullOrEmpty(firstHost))
                                 {
-                                    hostRange = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? 0 : 1);
+                                    firstHost = Conversions.AddNumberToIpAddress(subnet, numberOfHosts < 1 ? 0 : 1);
                                 }
 
-                                if ((dt.Rows.Count - 1 != inverseSubnetMask) || subnetMask == "255.255.255.255")
+                                if ((dt.Rows.Count - 1 != numberOfHosts) || subnetMask == "255.255.255.255")
                                 {
-                                    broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask);
+                                    lastHost = Conversions.AddNumberToIpAddress(subnet, numberOfHosts < 1 ? numberOfHosts + 1 : numberOfHosts);
                                 }
 
-                                dr.HostRange = hostRange + " to " + broadcast;
+                                dr.HostRange = firstHost + " to " + lastHost;
 
                                 dr.Binary = Conversions.IpAddressToBinary(dr.Subnet, false);
                                 dr.Hex = Conversions.IpAddressToHex(dr.Subnet);
@@ -453,31 +452,31 @@ namespace SubnetCalculator.Controls
             }
 
             // Adds the remaining subnets so the table holds the selected count in all; a count of
-            // 1 leaves only the first row. Each subnet starts inverseSubnetMask + 2 after the
+            // 1 leaves only the first row. Each subnet starts numberOfHosts + 2 after the
             // previous one, so a host count of 62 steps by 64: .0, .64, .128, .192, and a /32
             // (host count -1) steps by 1.
             for (int i = 0; i < Convert.ToInt32(ddlNumberOfSubnets.Text) - 1; i++)
             {
-                subnet = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 2);
+                subnet = Conversions.AddNumberToIpAddress(subnet, numberOfHosts + 2);
 
                 ClassfulSubnetDataSet.ClassfulSubnetDataTableRow dr = (ClassfulSubnetDataSet.ClassfulSubnetDataTableRow)dt.NewRow();
                 dr.Subnet = subnet;
                 dr.Mask = subnetMask;
                 dr.SubnetSize = hostsPerSubnet;
                 dr.InverseMask = invertedSubnetMask;
-                dr.Broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1);
+                dr.Broadcast = Conversions.AddNumberToIpAddress(subnet, numberOfHosts + 1);
 
                 if (dt.Rows.Count > 0)
                 {
-                    hostRange = Conversions.AddNumberToIpAddress(subnet,inverseSubnetMask < 1 ? 0 : 1);
+                    firstHost = Conversions.AddNumberToIpAddress(subnet,numberOfHosts < 1 ? 0 : 1);
                 }
 
                 if (dt.Rows.Count > 0)
                 {
-                    broadcast = Conversions.AddNumberToIpAddress(subnet,inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask);
+                    lastHost = Conversions.AddNumberToIpAddress(subnet,numberOfHosts < 1 ? numberOfHosts + 1 : numberOfHosts);
                 }
 
-                dr.HostRange = hostRange + " to " + broadcast;
+                dr.HostRange = firstHost + " to " + lastHost;
 
                 dr.Binary = Conversions.IpAddressToBinary(dr.Subnet, false);
                 dr.Hex = Conversions.IpAddressToHex(dr.Subnet);
@@ -530,47 +529,47 @@ namespace SubnetCalculator.Controls
         /// </summary>
         private void DisplaySubnetBitMask()
         {
-            int subnetSize = 0;
+            int classBits = 0;
             
             string networkBits = string.Empty;
-            int maskBits;
+            int prefixBits;
             
             switch (Validation.GetAddressClass(tbIPAddress.Text.Trim()))
             {
                 case Common.AddressClass.A:
                     {
                         networkBits = "0";
-                        subnetSize = 8;
+                        classBits = 8;
                         break;
                     }
                 case Common.AddressClass.B:
                     {
                         networkBits = "10";
-                        subnetSize = 16;
+                        classBits = 16;
                         break;
                     }
                 case Common.AddressClass.C:
                     {
                         networkBits = "110";
-                        subnetSize = 24;
+                        classBits = 24;
                         break;
                     }
                 case Common.AddressClass.D:
                     {
                         networkBits = "1110";
-                        subnetSize = 32;
+                        classBits = 32;
                         break;
                     }
             }
 
-            maskBits = networkBits.Trim().Length;
+            prefixBits = networkBits.Trim().Length;
           
            
             // The mask-bit count includes the class prefix, so the prefix length is subtracted
             // here.
-            for ( int i = 0; i < Convert.ToInt32(ddlMaskBits.Text) - maskBits ; i++)
+            for ( int i = 0; i < Convert.ToInt32(ddlMaskBits.Text) - prefixBits ; i++)
             {
-                if (i + 1 + maskBits > subnetSize)
+                if (i + 1 + prefixBits > classBits)
                 {
                     networkBits += "s";
                 }
@@ -628,51 +627,51 @@ namespace SubnetCalculator.Controls
             int octetC = Convert.ToInt32(octets[2]);
             int octetD = Convert.ToInt32(octets[3]);
           
-            string addressClass = string.Empty;
-            bool reservedPrivate = false;
-            bool loopbackAddress = false;
-            bool autoPrivateIp = false;
+            string networkClass = string.Empty;
+            bool isPrivate = false;
+            bool isLoopBack = false;
+            bool isAPIPA = false;
             
             if (0 <= octetA && octetA <= 127)
             {
-                addressClass = "A";
+                networkClass = "A";
                 if (octetA == 10)
                 {
-                    reservedPrivate = true;
+                    isPrivate = true;
                 }
                 else if (octetA == 127)
                 {
-                    loopbackAddress = true;
+                    isLoopBack = true;
                 }
             }
             else if (128 <= octetA && octetA <= 191)
             {
-                addressClass = "B";
+                networkClass = "B";
                 if (octetA == 172 && octetB >= 16 && octetB <= 31)
                 {
-                    reservedPrivate = true;
+                    isPrivate = true;
                 }
                 else if (octetA == 169 && octetB == 254)
                 {
-                    autoPrivateIp = true;
+                    isAPIPA = true;
                 }
             }
             else if (192 <= octetA && octetA <= 223)
             {
-                addressClass = "C";
+                networkClass = "C";
                 if (octetA == 192 && octetB == 168)
                 {
-                    reservedPrivate = true;
+                    isPrivate = true;
                 }
             }
             else if (224 <= octetA && octetA <= 239)
             {
-                addressClass = "D";
+                networkClass = "D";
             }
 
-            if (addressClass != string.Empty)
+            if (networkClass != string.Empty)
             {
-                lblNetworkAddressClass.Text = "Class " + addressClass + (reservedPrivate ? " (Private)" : "") + (loopbackAddress ? " (Loopback)" : "") + (autoPrivateIp ? " (APIPA)" : "");
+                lblNetworkAddressClass.Text = "Class " + networkClass + (isPrivate ? " (Private)" : "") + (isLoopBack ? " (Loopback)" : "") + (isAPIPA ? " (APIPA)" : "");
             }
             
             string subnet = string.Empty;
@@ -691,9 +690,9 @@ namespace SubnetCalculator.Controls
             int invertMaskOctetC = Convert.ToInt32(invertMasks[2]);
             int invertMaskOctetD = Convert.ToInt32(invertMasks[3]);
 
-            string hostRange = string.Empty;
-            string broadcast = string.Empty;
-            long inverseSubnetMask = Conversions.GetSubnetHosts(invertedSubnetMask);
+            string firstHost = string.Empty;
+            string lastHost = string.Empty;
+            long numberOfHosts = Conversions.GetSubnetHosts(invertedSubnetMask);
 
             // Same walk as GenerateAddresses, and it stops after the first subnet. The labels
             // therefore describe the address with every octet the mask does not fully cover set to
@@ -715,10 +714,10 @@ namespace SubnetCalculator.Controls
                                 subnet = Conversions.AddNumberToIpAddress(a + "." + b + "." + c + "." + d, subnetMask == "255.255.255.255" ? 0 : d);
 
                                 lblNetworkAddressValue.Text = subnet;
-                                lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask + 1);
+                                lblBroadcastAddressValue.Text = Conversions.AddNumberToIpAddress(subnet, numberOfHosts + 1);
 
-                                hostRange = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? 0 : 1);
-                                broadcast = Conversions.AddNumberToIpAddress(subnet, inverseSubnetMask < 1 ? inverseSubnetMask + 1 : inverseSubnetMask);
+                                firstHost = Conversions.AddNumberToIpAddress(subnet, numberOfHosts < 1 ? 0 : 1);
+                                lastHost = Conversions.AddNumberToIpAddress(subnet, numberOfHosts < 1 ? numberOfHosts + 1 : numberOfHosts);
                                 
 
 
@@ -729,7 +728,7 @@ namespace SubnetCalculator.Controls
 
             }
 
-            lblValidHostRangeValue.Text = hostRange + " - " + broadcast;
+            lblValidHostRangeValue.Text = firstHost + " - " + lastHost;
 
         }
 
