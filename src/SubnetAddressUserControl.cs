@@ -301,7 +301,7 @@ namespace SubnetCalculator.Controls
                     {
                         for (int fourthOctet = ipAddressOctet4 & subnetMaskOctet4; fourthOctet <= (ipAddressOctet4 & subnetMaskOctet4) + subnetMaskInvertedOctet4; fourthOctet++)
                         {
-                            #region Singleton...
+                            #region New Row...
                             SubnetAddressDataSet.SubnetAddressDataTableRow newRow = (SubnetAddressDataSet.SubnetAddressDataTableRow)subnetAddresses.NewRow();
                             newRow.IpAddress = firstOctet.ToString() + "." + secondOctet.ToString() + "." + thirdOctet.ToString() + "." + fourthOctet.ToString();
                             newRow.Mask = subnetMask;
